@@ -74,12 +74,16 @@ namespace TxEuAbbRapidLib.Download
 		}
 
 		/// <summary>
-		/// Loads the robot's program type and location name limit from its settings.
+		/// Loads the robot's program type and location name limit from its settings; fails on an unknown program type.
 		/// </summary>
 		protected virtual bool PerformPreDownloadActions()
 		{
 			CApAbbRapidLibRobot robot = (CApAbbRapidLibRobot)m_robotSystem;
-			robot.ProgramType = (EnumAbbRapidLibDownloadProgramType)Enum.Parse(typeof(EnumAbbRapidLibDownloadProgramType), robot.Robot.ProgramType);
+			if(!Enum.TryParse(robot.Robot.ProgramType, out EnumAbbRapidLibDownloadProgramType programType))
+			{
+				return false;
+			}
+			robot.ProgramType = programType;
 			robot.RrsXmlInfo.LocationNameMaxLength = robot.Robot.LocationNameMaxLength ?? CAbbRapidLibConst.C_NO_VALUE_DEFINED;
 			return true;
 		}

@@ -58,6 +58,7 @@ namespace AbbRapid.Tests
 		{
 			Download("Procedure", "none", "P1:Path1=p10");
 			Assert.Equal("PROC P1()\n! Path1\nMoveL p10, v100, fine, tool0;\nENDPROC\n", File.ReadAllText(Path.Combine(m_folder, "P1.prg")));
+			Assert.Equal(new[] { "Download failed" }, Download("Function", "none", "P1:Path1=p10"));
 		}
 
 		[Fact]

@@ -61,7 +61,10 @@ namespace AbbRapid.Download
 				return false;
 			}
 
-			base.PerformPreDownloadActions();
+			if(!base.PerformPreDownloadActions())
+			{
+				return false;
+			}
 
 			// Init runs after the base actions, because it reads the robot's program type to pick
 			// a template.
