@@ -1,7 +1,6 @@
 using Tecnomatix.Engineering;
 using TxEuOlpUtil;
 using TxEuAbbRapidLib.Common;
-using AbbRapid.Common;
 
 namespace AbbRapid.Common
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Tecnomatix.Engineering;
 using TxEuOlpUtil;
-using AbbRapid.Download;
 
 namespace AbbRapid.Download
 {
