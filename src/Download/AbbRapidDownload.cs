@@ -75,25 +75,20 @@ namespace AbbRapid.Download
 
 		protected override void DownloadPathInformation(COlpUtilRoboticOperation op)
 		{
-			CApAbbRapidRoboticOperation rapidOp = new CApAbbRapidRoboticOperation(op);
-			base.DownloadPathInformation(rapidOp);
+			base.DownloadPathInformation(new CApAbbRapidRoboticOperation(op));
 		}
 
 		protected override void DownloadLocationInformation(COlpUtilLocation loc)
 		{
-			CApAbbRapidLocation rapidLoc = new CApAbbRapidLocation(loc);
-
-			string locName = loc.Name;
-			
 			// A name longer than the limit is reported as fatal, but the location is still passed
 			// on to the base download.
 			if(Robot.RrsXmlInfo.LocationNameMaxLength != C_NO_VALUE_DEFINED &&
-				locName.Length > Robot.RrsXmlInfo.LocationNameMaxLength)
+				loc.Name.Length > Robot.RrsXmlInfo.LocationNameMaxLength)
 			{
 				ReportFatalError("DOWN_LOCATION_NAME_EXCEEDS_MAX_LENGTH");
 			}
 
-			base.DownloadLocationInformation((COlpUtilLocation)rapidLoc);
+			base.DownloadLocationInformation(new CApAbbRapidLocation(loc));
 		}
 
 		protected override bool PerformPostDownloadActions()
