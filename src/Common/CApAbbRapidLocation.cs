@@ -11,7 +11,7 @@ namespace AbbRapid.Common
 		/// </summary>
 		private const string C_STR_EXTERNALS_VALUES_PRECISION = "f1";
 
-		// wrap a location for wich the robot system is already created
+		// wrap a location for which the robot system is already created
 		public CApAbbRapidLocation(COlpUtilLocation loc) : base(loc)
 		{
 		}

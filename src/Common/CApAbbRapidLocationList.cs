@@ -13,7 +13,7 @@ namespace AbbRapid.Common
 		{
 		}
 
-		// wrap an object that is already a location list, the robotSystem is already definened
+		// wrap an object that is already a location list, the robotSystem is already defined
 		public CApAbbRapidLocationList(COlpUtilLocationList locList) : base(locList)
 		{
 		}
